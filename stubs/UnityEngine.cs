@@ -65,6 +65,7 @@ public class MonoBehaviour : Component
 {
     internal bool started;
     public void Invoke(string methodName, float time) => Engine.Resume(this, Engine.Later(this, methodName, time));
+    public void StartCoroutine(IEnumerator routine) => Engine.Resume(this, routine);
     public static void print(object message) => Console.WriteLine(message);
 }
 

@@ -19,22 +19,23 @@ public class secoundToThid : MonoBehaviour {
 	private bool enemiesDied=false;
 
 	/// <summary>
-	/// These are read when the component is created. Layout uses fractions of them, e.g. 0.15 of a
+	/// These are read in Start. Layout uses fractions of them, e.g. 0.15 of a
 	/// 1280 px width gives x = 192.
 	/// </summary>
-	float SW=Screen.width;
-	float SH = Screen.height;
+	float SW;
+	float SH;
 	
 
 	// Use this for initialization
 	void Start () {
-
+		SW=Screen.width;
+		SH=Screen.height;
 	}
 	void Load()
 	{
 		Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Large);
 		Handheld.StartActivityIndicator();
-		DoSomething();
+		StartCoroutine(DoSomething());
 	}
 	IEnumerator DoSomething()
 	{

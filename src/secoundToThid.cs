@@ -35,9 +35,9 @@ public class secoundToThid : MonoBehaviour {
 	{
 		Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Large);
 		Handheld.StartActivityIndicator();
-		StartCoroutine(DoSomething());
+		StartCoroutine(WaitASecond());
 	}
-	IEnumerator DoSomething()
+	IEnumerator WaitASecond()
 	{
 		yield return new WaitForSeconds(1);
 	}
